@@ -1,0 +1,16 @@
+using System;
+using System.IO;
+using System.Reflection;
+
+namespace ObjectZipper
+{
+    class ExeRoot
+    {
+        public static string getExeRoot()
+        {
+            string codeBase = Assembly.GetExecutingAssembly().GetName().CodeBase;
+            string exePath = Path.GetDirectoryName(codeBase).Replace("file:\\", "");
+            return exePath;
+        }
+    }
+}
