@@ -8,16 +8,18 @@ namespace ObjectZipper
 {
     class CreateZip
     {
+        static readonly string sep = Path.DirectorySeparatorChar.ToString();
+
         public void makeZip(ObjectInfo objectInfo, ZipFile zipFile, bool singleFile, string dateTimeString, List<FileMoveInfo> filesToMove, string zipPath)
         {
             using (ZipFile zF = zipFile)
             {
                 string calPath = "";
-                if (objectInfo.objectPath.ToLower().Contains(@"\obj\"))
+                if (objectInfo.objectPath.ToLower().Contains(sep + "obj" + sep))
                 {
                     zF.AddFile(objectInfo.objectPath, "obj");
                 }
-                else if (objectInfo.objectPath.ToLower().Contains(@"\mesh\"))
+                else if (objectInfo.objectPath.ToLower().Contains(sep + "mesh" + sep))
                 {
                     zF.AddFile(objectInfo.objectPath, "mesh");
                     calPath = objectInfo.objectPath.ToLower().Replace(".bin", ".cal");
@@ -40,7 +42,7 @@ namespace ObjectZipper
                 zF.Save((System.IO.Path.GetTempPath() + fullName));
                 FileMoveInfo moveInfo = new FileMoveInfo();
                 moveInfo.sourceFile = zF.Name;
-                moveInfo.destFile = zF.Name.Replace(System.IO.Path.GetTempPath(), zipPath + @"\");
+                moveInfo.destFile = zF.Name.Replace(System.IO.Path.GetTempPath(), zipPath + sep);
                 if (!filesToMove.Contains(moveInfo))
                 {
                     filesToMove.Add(moveInfo);
@@ -52,14 +54,14 @@ namespace ObjectZipper
         {
             string objStr = "";
             string texStr = "";
-            if (texturePath.Contains(@"\obj\"))
+            if (texturePath.Contains(sep + "obj" + sep))
                 objStr = "obj/";
-            else if (texturePath.Contains(@"\mesh\"))
+            else if (texturePath.Contains(sep + "mesh" + sep))
                 objStr = "mesh/";
 
-            if (texturePath.Contains(@"\txt16\"))
+            if (texturePath.Contains(sep + "txt16" + sep))
                 texStr = "txt16/";
-            else if (texturePath.Contains(@"\txt\"))
+            else if (texturePath.Contains(sep + "txt" + sep))
                 texStr = "txt/";
 
             try

@@ -27,7 +27,7 @@ namespace ObjectZipper
             }
         }
 
-        string exeRoot = ExeRoot.getExeRoot() + "\\";
+        string exeRoot = ExeRoot.getExeRoot() + Path.DirectorySeparatorChar;
 
         private void setObjCrf()
         {

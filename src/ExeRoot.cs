@@ -9,7 +9,7 @@ namespace ObjectZipper
         public static string getExeRoot()
         {
             string codeBase = Assembly.GetExecutingAssembly().GetName().CodeBase;
-            string exePath = Path.GetDirectoryName(codeBase).Replace("file:\\", "");
+            string exePath = Path.GetDirectoryName(new Uri(codeBase).LocalPath);
             return exePath;
         }
     }

@@ -10,7 +10,7 @@ namespace ObjectZipper
     {
         public static string getZipFolderFromFile()
         {
-            string exeFolder = ExeRoot.getExeRoot() + "\\";
+            string exeFolder = ExeRoot.getExeRoot() + Path.DirectorySeparatorChar;
             string defaultToReturn = exeFolder;
             if (File.Exists(exeFolder + "ZipPath.txt"))
             {
@@ -22,7 +22,7 @@ namespace ObjectZipper
         public static void saveZipFolderToFile(string pathInFile)
         {
             string srcFile = System.IO.Path.GetTempPath() + "ZipPath.txt";
-            string destFile = ExeRoot.getExeRoot() + "\\ZipPath.txt";
+            string destFile = Path.Combine(ExeRoot.getExeRoot(), "ZipPath.txt");
             
             File.WriteAllText(srcFile, pathInFile);
             try

@@ -47,8 +47,8 @@ namespace ObjectZipper
             string[] texExtension = { ".dds", ".png", ".tga", ".bmp", ".pcx", ".gif", ".cel" };
 
             string objectFolder = getObjectFolder(objectFilename);
-            string path16 = objectFolder + @"\txt16";
-            string path = objectFolder + @"\txt";
+            string path16 = Path.Combine(objectFolder, "txt16");
+            string path = Path.Combine(objectFolder, "txt");
 
             List<string> missingTexturesList = new List<string>();
 
@@ -66,8 +66,8 @@ namespace ObjectZipper
                 {
                     string targetTexture = texture + texExtension[i];
 
-                    string fullTexture16 = path16 + "\\" + targetTexture;
-                    string fullTexture32 = path + "\\" + targetTexture;
+                    string fullTexture16 = Path.Combine(path16, targetTexture);
+                    string fullTexture32 = Path.Combine(path, targetTexture);
 
                     string sourceFullFile = "";
 

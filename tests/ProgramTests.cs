@@ -1,3 +1,4 @@
+using System;
 using System.IO;
 using Xunit;
 
@@ -7,6 +8,11 @@ namespace ObjectZipper.Tests
 {
     public class ProgramTests
     {
+        static void Main(string argument)
+        {
+            typeof(Program).Assembly.EntryPoint.Invoke(null, new object[] { new[] { argument } });
+        }
+
         [Fact]
         public void PolarBearMovesTheListedFilesAndDeletesTheList()
         {
@@ -18,12 +24,37 @@ namespace ObjectZipper.Tests
             string list = Path.GetTempPath() + "filesToMove.bin";
             File.WriteAllLines(list, new[] { source, dest });
 
-            typeof(Program).Assembly.EntryPoint.Invoke(null, new object[] { new[] { "PolarBear" } });
+            Main("PolarBear");
 
             Assert.Equal("zip", File.ReadAllText(dest));
             Assert.False(File.Exists(source));
             Assert.False(File.Exists(list));
             Directory.Delete(dir, true);
+        }
+
+        [Fact]
+        public void UacModeCopiesTheTempZipPathBesideTheExe()
+        {
+            string saved = Path.Combine(ExeRoot.getExeRoot(), "ZipPath.txt");
+            File.WriteAllText(Path.GetTempPath() + "ZipPath.txt", "/home/me/zips");
+
+            Main("DoYouHaveToUseUAC?");
+
+            Assert.Equal("/home/me/zips", File.ReadAllText(saved));
+            Assert.False(File.Exists(Path.GetTempPath() + "ZipPath.txt"));
+            File.Delete(saved);
+        }
+
+        [Fact]
+        public void TheSavedZipFolderComesBackAndDefaultsToTheExeFolder()
+        {
+            string exeFolder = AppDomain.CurrentDomain.BaseDirectory.TrimEnd(Path.DirectorySeparatorChar) + Path.DirectorySeparatorChar;
+
+            FileOp.saveZipFolderToFile("/home/me/zips");
+            Assert.Equal("/home/me/zips", FileOp.getZipFolderFromFile());
+
+            File.Delete(exeFolder + "ZipPath.txt");
+            Assert.Equal(exeFolder, FileOp.getZipFolderFromFile());
         }
     }
 }
