@@ -117,11 +117,10 @@ namespace ObjectZipper
         {
             FileInfo fi = new FileInfo(fullTexturePath);
             string filename = fi.Name;
-            // A name like "fire_.dds" splits into "fire" and ".dds", giving the pattern
-            // "fire_*.dds"; names with more underscores use only the first two pieces.
-            string[] ag1Split = filename.Split(new char[] { '_' });
-            string animWildcard = ag1Split[0] + "_";
-            string animTextureExt = ag1Split[1];
+            // A name like "red_fire_.dds" gives the pattern "red_fire_*.dds": the name up to its
+            // last underscore, then the extension.
+            string animWildcard = filename.Substring(0, filename.LastIndexOf('_') + 1);
+            string animTextureExt = fi.Extension;
 
             // The found file itself also matches the pattern, so it is added again alongside its
             // frames.
