@@ -119,6 +119,11 @@ namespace ObjectZipper
             {
                 System.Diagnostics.Process proc = new System.Diagnostics.Process();
                 proc.StartInfo.FileName = tBZipFolder.Text;
+                if (Environment.OSVersion.Platform == PlatformID.Unix)
+                {
+                    proc.StartInfo.FileName = "xdg-open";
+                    proc.StartInfo.Arguments = "\"" + tBZipFolder.Text + "\"";
+                }
                 proc.Start();
             }
             else
