@@ -21,7 +21,7 @@ namespace ObjectZipper
                 Application.SetCompatibleTextRenderingDefault(false);
                 Application.Run(new Form1());
             }
-            else if (args.Length == 1) // if run with argument from copyZipPathFile()
+            else if (args.Length >= 1) // if run with argument from copyZipPathFile() or moveZipFiles()
             {
                 if (args[0] == "DoYouHaveToUseUAC?") // program saves ZipPath file, copies it to program folder
                 {
@@ -31,17 +31,15 @@ namespace ObjectZipper
                 }
                 else if (args[0] == "PolarBear") // program comes in to bear, copies and moves files, etc...
                 {
-                    string objFilesToMovePath = System.IO.Path.GetTempPath() + "filesToMove.bin";
-                    string[] lines = File.ReadAllLines(objFilesToMovePath);
+                    string[] lines = args; // the files to move follow the argument in pairs
                     List<FileMoveInfo> filesToMove = new List<FileMoveInfo>();
-                    for (int i = 0; i + 1 < lines.Length; i += 2)
+                    for (int i = 1; i + 1 < lines.Length; i += 2)
                     {
                         FileMoveInfo moveInfo = new FileMoveInfo();
                         moveInfo.sourceFile = lines[i];
                         moveInfo.destFile = lines[i + 1];
                         filesToMove.Add(moveInfo);
                     }
-                    File.Delete(objFilesToMovePath);
                     FileOp.moveFiles(filesToMove);
                 }
             }
@@ -62,22 +60,20 @@ namespace ObjectZipper
 
         internal static void moveZipFiles(List<FileMoveInfo> filesToMove)
         {
-            // save the files to move to temp, so we can read them in the elevated instance.
-            string objFilesToMovePath = System.IO.Path.GetTempPath() + "filesToMove.bin";
+            // hand the files to move to the elevated instance as its arguments, which no other process can change on the way.
             List<string> lines = new List<string>();
             foreach (FileMoveInfo moveInfo in filesToMove)
             {
                 lines.Add(moveInfo.sourceFile);
                 lines.Add(moveInfo.destFile);
             }
-            File.WriteAllLines(objFilesToMovePath, lines);
 
             ProcessStartInfo proc = new ProcessStartInfo();
             proc.UseShellExecute = true;
             proc.WorkingDirectory = ExeRoot.getExeRoot();
             Uri myAsmPath = new Uri(Assembly.GetExecutingAssembly().GetName().CodeBase); // get the app's uri so we can run it elevated later
             proc.FileName = myAsmPath.LocalPath; // myself
-            proc.Arguments = "PolarBear"; // my argument (see above)
+            proc.Arguments = "PolarBear \"" + String.Join("\" \"", lines) + "\""; // my argument (see above), then the files
             proc.Verb = "runas"; // elevate me!
             Process bears = Process.Start(proc);
             bears.WaitForExit();

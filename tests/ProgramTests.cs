@@ -8,27 +8,24 @@ namespace ObjectZipper.Tests
 {
     public class ProgramTests
     {
-        static void Main(string argument)
+        static void Main(params string[] args)
         {
-            typeof(Program).Assembly.EntryPoint.Invoke(null, new object[] { new[] { argument } });
+            typeof(Program).Assembly.EntryPoint.Invoke(null, new object[] { args });
         }
 
         [Fact]
-        public void PolarBearMovesTheListedFilesAndDeletesTheList()
+        public void PolarBearMovesTheFilesListedAfterIt()
         {
             string dir = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
             Directory.CreateDirectory(dir);
             string source = Path.Combine(dir, "a.zip");
             string dest = Path.Combine(dir, "out", "a.zip");
             File.WriteAllText(source, "zip");
-            string list = Path.GetTempPath() + "filesToMove.bin";
-            File.WriteAllLines(list, new[] { source, dest });
 
-            Main("PolarBear");
+            Main("PolarBear", source, dest);
 
             Assert.Equal("zip", File.ReadAllText(dest));
             Assert.False(File.Exists(source));
-            Assert.False(File.Exists(list));
             Directory.Delete(dir, true);
         }
 

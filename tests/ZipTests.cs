@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Runtime.Serialization.Formatters.Binary;
+using System.Threading.Tasks;
 using Ionic.Zip;
 using Xunit;
 
@@ -69,7 +70,11 @@ namespace ObjectZipper.Tests
         [Fact]
         public void EachObjectGetsItsOwnZipWithTheBestTextures()
         {
-            Assert.Empty(Zip(false, TwoObjects()));
+            string[] objects = TwoObjects();
+            File.AppendAllText(objects[0], new string('s', 100000) + "\0"); // a long name with no image extension
+            Task<List<string>> zip = Task.Run(() => Zip(false, objects));
+            Assert.True(zip.Wait(TimeSpan.FromSeconds(20)));
+            Assert.Empty(zip.Result);
 
             Assert.Equal(new[] { "obj/chair.bin", "obj/txt16/wood1.dds", "obj/txt16/wood1.mtl" }, Entries("chair.zip"));
             Assert.Equal(new[] { "mesh/tree.bin", "mesh/tree.cal", "mesh/txt/leaf.png" }, Entries("tree.zip"));
