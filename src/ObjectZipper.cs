@@ -27,8 +27,7 @@ namespace ObjectZipper
         {
             List<string> simpleTextureList = new List<string>();
 
-            // A name starts only where the last match ended or after a character that can't be in a name,
-            // so a long run of name characters is read once and not tried again from each of its letters.
+            // A name starts where the last match ended or after a character that can't be in a name.
             string l_SearchString = "(?:\\G|(?<![\\w\\-\\+]))[\\w\\-\\+]*\\.(gif|tga|pcx|png|dds|bmp)";
 
             Regex searchObj = new Regex(l_SearchString, RegexOptions.IgnoreCase);

@@ -60,7 +60,7 @@ namespace ObjectZipper
 
         internal static void moveZipFiles(List<FileMoveInfo> filesToMove)
         {
-            // hand the files to move to the elevated instance as its arguments, which no other process can change on the way.
+            // hand the files to move to the elevated instance as its arguments.
             List<string> lines = new List<string>();
             foreach (FileMoveInfo moveInfo in filesToMove)
             {
