@@ -73,7 +73,6 @@ namespace ObjectZipper
         {
             CreateZip cZip = new CreateZip();
             ZipFile zFile = new ZipFile();
-            List<ObjectInfo> objList = new List<ObjectInfo>();
             List<FileMoveInfo> filesToMove = new List<FileMoveInfo>();
 
             DateTime timeStamp = DateTime.Now;

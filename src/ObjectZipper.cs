@@ -129,8 +129,6 @@ namespace ObjectZipper
                  animTextureExt, SearchOption.TopDirectoryOnly);
 
             // Add to the texture list
-            StringBuilder animString = new StringBuilder();
-
             foreach (string frameString in frames)
              texturePathList.Add(frameString); 
         }

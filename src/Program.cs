@@ -31,13 +31,12 @@ namespace ObjectZipper
                 }
                 else if (args[0] == "PolarBear") // program comes in to bear, copies and moves files, etc...
                 {
-                    string[] lines = args; // the files to move follow the argument in pairs
                     List<FileMoveInfo> filesToMove = new List<FileMoveInfo>();
-                    for (int i = 1; i + 1 < lines.Length; i += 2)
+                    for (int i = 1; i + 1 < args.Length; i += 2) // the files to move follow the argument in pairs
                     {
                         FileMoveInfo moveInfo = new FileMoveInfo();
-                        moveInfo.sourceFile = lines[i];
-                        moveInfo.destFile = lines[i + 1];
+                        moveInfo.sourceFile = args[i];
+                        moveInfo.destFile = args[i + 1];
                         filesToMove.Add(moveInfo);
                     }
                     FileOp.moveFiles(filesToMove);
