@@ -31,11 +31,11 @@ namespace ObjectZipper
             string l_SearchString = "(?:\\G|(?<![\\w\\-\\+]))[\\w\\-\\+]*\\.(gif|tga|pcx|png|dds|bmp)";
 
             Regex searchObj = new Regex(l_SearchString, RegexOptions.IgnoreCase);
-            foreach (Match binFile in searchObj.Matches(dataToSearch))
+            foreach (Match textureMatch in searchObj.Matches(dataToSearch))
             {
                 // Strips the four-character extension; every pattern extension is three letters,
                 // so "wall.tga" gives "wall".
-                simpleTextureList.Add(binFile.Value.Remove((binFile.Value.Length - 4), 4));
+                simpleTextureList.Add(textureMatch.Value.Remove(textureMatch.Value.Length - 4, 4));
             }
 
             return simpleTextureList;
