@@ -39,7 +39,7 @@ namespace ObjectZipper
                     FileInfo fI = new FileInfo(objectInfo.objectPath);
                     fullName = fI.Name.Replace(fI.Extension, ".zip");
                 }
-                zF.Save((System.IO.Path.GetTempPath() + fullName));
+                zF.Save(System.IO.Path.GetTempPath() + fullName);
                 FileMoveInfo moveInfo = new FileMoveInfo();
                 moveInfo.sourceFile = zF.Name;
                 moveInfo.destFile = zF.Name.Replace(System.IO.Path.GetTempPath(), zipPath + sep);

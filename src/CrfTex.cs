@@ -31,7 +31,7 @@ namespace ObjectZipper
 
         private void setObjCrf()
         {
-            FileStream fs = new FileStream((exeRoot + "obj.bin"), FileMode.Open);
+            FileStream fs = new FileStream(exeRoot + "obj.bin", FileMode.Open);
             BinaryFormatter bFormatter = new BinaryFormatter();
             objCrfTextures = (List<string>)bFormatter.Deserialize(fs);
             fs.Close();
@@ -39,7 +39,7 @@ namespace ObjectZipper
 
         private void setMeshCrf()
         {
-            FileStream fs = new FileStream((exeRoot + "mesh.bin"), FileMode.Open);
+            FileStream fs = new FileStream(exeRoot + "mesh.bin", FileMode.Open);
             BinaryFormatter bFormatter = new BinaryFormatter();
             meshCrfTextures = (List<string>)bFormatter.Deserialize(fs);
             fs.Close();
